@@ -22,5 +22,18 @@ namespace EvveNix
         /// </summary>
         public static readonly int KnownLoss = -MateScore + MaxPly;
         public static readonly int DrawScore = 0;
+        /// <summary>
+        /// No piece on a cell or captured by a move: the same code as Piece.None.
+        /// </summary>
+        public const int Empty = Piece.None;
+        public const int White = 0;
+        /// <summary>
+        /// The "all" index of Pos.Side, and the color of an empty cell.
+        /// </summary>
+        public const int Both = 2;
+        /// <summary>
+        /// Move pickers return 0 when the list is used up.
+        /// </summary>
+        public const int NoMove = 0;
     }
 }

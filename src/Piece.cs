@@ -14,6 +14,15 @@ namespace EvveNix
         public const int Pawn = 5;
         public const int None = 6;
 
+        // The same codes under the names that Pos uses.
+        public const int ROOK = Rook;
+        public const int KNIGHT = Knight;
+        public const int BISHOP = Bishop;
+        public const int QUEEN = Queen;
+        public const int KING = King;
+        public const int PAWN = Pawn;
+        public const int NONE = None;
+
         /// <summary>
         /// Two entries per piece; only [0] is read by capture ordering, and both are equal here.
         /// </summary>

@@ -85,7 +85,7 @@ namespace EvveNix
                 stats.NullMoveSuccessCount,
                 100.0 * stats.NullMoveSuccessCount / stats.NullMoveCount);
             // Highlights the newest row.
-            dataGridView.Rows[dataGridView.Rows.Count-1].DefaultCellStyle.BackColor= Color.LightBlue;
+            dataGridView.Rows[dataGridView.Rows.Count-1].DefaultCellStyle.BackColor= System.Drawing.Color.LightBlue;
         }
 
         private void CSearchForm_FormClosed(object sender, FormClosedEventArgs e)
