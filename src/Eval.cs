@@ -133,7 +133,7 @@ namespace EvveNix
         }
 
         /// <summary>
-        /// The squares strictly in front of bb, from color's side.
+        /// The squares of the files of bb strictly in front of it, from color's side.
         /// </summary>
         private static ulong frontSpan(int color, ulong bb)
         {
@@ -168,15 +168,15 @@ namespace EvveNix
                 {
                     int sq = pawns.PopBit();
                     ulong bit = sq.Map();
-                    ulong front = frontSpan(color, bit);
-                    if ((front & fileOf(sq) & own) != 0UL)
+                    ulong ahead = frontSpan(color, Mask.Rank[Rank.ToRank(sq)]);
+                    if ((ahead & fileOf(sq) & own) != 0UL)
                         row.DoubledPawns[color] |= bit;
-                    if ((front & (fileOf(sq) | adjacentFiles(sq)) & enemy) == 0UL)
+                    if ((ahead & (fileOf(sq) | adjacentFiles(sq)) & enemy) == 0UL)
                         row.PassedPawns[color] |= bit;
                     if ((adjacentFiles(sq) & own) == 0UL)
                         row.IsolatedPawns[color] |= bit;
                     // No neighbour beside or behind it, and its stop square is held by an enemy pawn
-                    else if ((adjacentFiles(sq) & own & ~frontSpan(color, Mask.Rank[Rank.ToRank(sq)])) == 0UL
+                    else if ((adjacentFiles(sq) & own & ~ahead) == 0UL
                              && (bit.Shift_Rel(color, 8) & enemyAttacks) != 0UL)
                         row.BackwardPawns[color] |= bit;
                 }
