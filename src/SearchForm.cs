@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace EvveNix
@@ -42,13 +44,21 @@ namespace EvveNix
 
         /// <summary>
         /// Marshals to the UI thread with Invoke, which blocks the calling search thread until the
-        /// row has been added.
+        /// row has been added. A report that races the closing of the window is dropped.
         /// </summary>
         public void Print(Stats stats,PVPath bestPath)
         {
-            base.Invoke(new MethodInvoker(delegate {
-                PrintInOwnThread(stats,bestPath);
-            }));
+            try
+            {
+                base.Invoke(new MethodInvoker(delegate {
+                    if (!IsDisposed)
+                        PrintInOwnThread(stats,bestPath);
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+                // The window is closed or its handle is gone (ObjectDisposedException included).
+            }
         }
 
         //必ずMainThreadから実行する事
@@ -90,8 +100,12 @@ namespace EvveNix
 
         private void CSearchForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Closing the window also aborts the master engine's search.
-            EnginePool.MasterEngine.Search.Abort();
+            // Closing the window also aborts the master engine's search. Abort waits for the search,
+            // which may itself wait in Print for this thread, so the wait runs on another thread.
+            var search = EnginePool.MasterEngine.Search;
+            if (search.In.IStatsPrinter == this)
+                search.In.IStatsPrinter = null;
+            ThreadPool.QueueUserWorkItem(state => search.Abort());
         }
 
         protected override void Dispose(bool disposing)

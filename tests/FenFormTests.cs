@@ -1,0 +1,77 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EvveNix.Tests
+{
+    public class FenFormTests
+    {
+        private readonly MainForm main;
+        private readonly FenForm fenForm;
+
+        public FenFormTests()
+        {
+            Boot.Engine();
+            main = new MainForm();
+            main.Show();
+            fenForm = new FenForm { MdiParent = main };
+            fenForm.Show();
+        }
+
+        private Control control(string name)
+        {
+            return fenForm.Controls.Find(name, true)[0];
+        }
+
+        private void start(string fen, string seconds)
+        {
+            control("txtFen").Text = fen;
+            control("txtSeconds").Text = seconds;
+            ((Button)control("btnStart")).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the window's messages until the condition holds or the time is up.
+        /// </summary>
+        private bool pump(Func<bool> until, int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!until() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return until();
+        }
+
+        private SearchForm searchForm()
+        {
+            return main.MdiChildren.OfType<SearchForm>().FirstOrDefault();
+        }
+
+        [Fact]
+        public void SearchForAnEpdFindsTheMateAndSaysItIsTheBestMove()
+        {
+            start("r1bqkbnr/pppp1ppp/2n5/4p3/2B1P3/5Q2/PPPP1PPP/RNB1K1NR w KQkq - bm Qxf7#", "1");
+            Assert.True(pump(() => control("lblResult").Text.StartsWith("Best move"), 10000));
+            Assert.Equal("Best move: f3f7 - the best move was found", control("lblResult").Text);
+            Assert.True(searchForm().dataGridView.Rows.Count > 0);
+            main.Close();
+        }
+
+        [Fact]
+        public void ClosingTheSearchFormStopsTheSearch()
+        {
+            start(Const.InitialFen, "30");
+            Assert.True(pump(() => searchForm()?.dataGridView.Rows.Count > 2, 10000));
+            var watch = Stopwatch.StartNew();
+            searchForm().Close();
+            Assert.True(pump(() => control("lblResult").Text.StartsWith("Best move"), 5000));
+            Assert.True(watch.ElapsedMilliseconds < 5000);
+            main.Close();
+        }
+    }
+}
