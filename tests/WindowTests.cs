@@ -7,12 +7,12 @@ using Xunit;
 
 namespace EvveNix.Tests
 {
-    public class FenFormTests
+    public class WindowTests
     {
         private readonly MainForm main;
         private readonly FenForm fenForm;
 
-        public FenFormTests()
+        public WindowTests()
         {
             Boot.Engine();
             main = new MainForm();
@@ -50,6 +50,17 @@ namespace EvveNix.Tests
         private SearchForm searchForm()
         {
             return main.MdiChildren.OfType<SearchForm>().FirstOrDefault();
+        }
+
+        [Fact]
+        public void ActionsMenuOpensTheForms()
+        {
+            var actions = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+            Assert.Equal("Actions", actions.Text);
+            foreach (ToolStripItem item in actions.DropDownItems)
+                item.PerformClick();
+            Assert.Equal(new[] { "BitMapForm", "FenForm", "FenForm", "PerftForm" }, main.MdiChildren.Select(f => f.GetType().Name).OrderBy(n => n));
+            main.Close();
         }
 
         [Fact]
