@@ -161,8 +161,6 @@ namespace EvveNix
                 ulong enemyAttacks = AttackMap.PawnAttacksBy(opp, enemy);
                 row.PawnAttacks[color] = AttackMap.PawnAttacksBy(color, own);
                 row.PassedPawns[color] = row.DoubledPawns[color] = row.IsolatedPawns[color] = row.BackwardPawns[color] = 0UL;
-                // Every square an enemy pawn attacks now or after any of its pushes
-                ulong enemyReach = 0UL;
                 ulong pawns = own;
                 while (pawns != 0UL)
                 {
@@ -180,13 +178,8 @@ namespace EvveNix
                              && (bit.Shift_Rel(color, 8) & enemyAttacks) != 0UL)
                         row.BackwardPawns[color] |= bit;
                 }
-                pawns = enemy;
-                while (pawns != 0UL)
-                {
-                    int sq = pawns.PopBit();
-                    enemyReach |= AttackMap.PawnAttacksBy(opp, sq.Map() | frontSpan(opp, sq.Map()));
-                }
-                row.NoPossiblePawnThread[color] = ~enemyReach;
+                // Not a square an enemy pawn attacks now or after any of its pushes
+                row.NoPossiblePawnThread[color] = ~AttackMap.PawnAttacksBy(opp, enemy | frontSpan(opp, enemy));
             }
             return row;
         }
