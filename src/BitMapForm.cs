@@ -18,7 +18,12 @@ namespace EvveNix
                 MessageBox.Show("Sayı hatalı. Örnek giriş:0x0080402010080500");
                 return;
             }
-            ulong UL; ulong.TryParse(txtULong.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UL);
+            ulong UL;
+            if (!ulong.TryParse(txtULong.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UL))
+            {
+                MessageBox.Show("Sayı hatalı. Örnek giriş:0x0080402010080500");
+                return;
+            }
 
             // Cells are found by name, so Sq0 (bottom-left) through Sq63 (top-right) must all
             // exist.

@@ -26,12 +26,18 @@ namespace EvveNix
 
             dataGridView.Rows.Clear();
 
+            // Start stays off while the count runs, as DoEvents below would let a second click
+            // restart it on the same engine and grid.
+            button1.Enabled = false;
             for (int i = 1; i <= depth; i++)
             {
                 dataGridView.Rows.Add(i, eng.Pos.Perft(i));
                 // Perft runs on the UI thread; this lets the grid repaint between depths.
                 Application.DoEvents();
+                if (IsDisposed)     // closed meanwhile: its grid is gone
+                    return;
             }
+            button1.Enabled = true;
             MessageBox.Show("Finished");
 
         }

@@ -343,6 +343,10 @@ namespace EvveNix {
 			fenStr = fenStr.Replace("#", "");
 			// Capture, check, '=' and mate signs are stripped first so only piece, origin hint,
 			// square and promotion remain, e.g. "exd8=Q+" becomes "ed8Q".
+			// Castling is read as the king's move to its castling square, e.g. "O-O" for white as "Kg1".
+			if (fenStr.StartsWith("O-O")) {
+				fenStr = (fenStr == "O-O-O" ? "Kc" : "Kg") + (color == Color.WHITE ? "1" : "8");
+			}
 			char curChar = fenStr[0];
 			int p = "RNBQKP".IndexOf(curChar);
 			int fromPiece;
@@ -366,9 +370,9 @@ namespace EvveNix {
 			int to = Square.ToSquare(fenStr.Substring(fenStr.Length - 2));
 			fenStr = fenStr.Substring(0, fenStr.Length - 2);
 			int capPiece;
-			// A move onto the ep square is assumed to capture a pawn, matching how
+			// A pawn move onto the ep square is assumed to capture a pawn, matching how
 			// pawnCaptureMoves encodes en passant.
-			if (to == EpSquare) {
+			if (to == EpSquare && fromPiece == Piece.PAWN) {
 				capPiece = Piece.PAWN;
 			} else {
 				capPiece = Cells[to].Piece;
@@ -1030,9 +1034,14 @@ namespace EvveNix {
 			if (Castle[Color.BLACK][LONG] == GIVEN) {
 				sb.Append("q");
 			}
+			if (sb[sb.Length - 1] == ' ') {
+				sb.Append("-");
+			}
 			if (EpSquare != -1) {
 				sb.Append(" ");
 				sb.Append(Square.Name(EpSquare));
+			} else {
+				sb.Append(" -");
 			}
 			return sb.ToString();
 		}

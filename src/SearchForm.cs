@@ -94,7 +94,9 @@ namespace EvveNix
                 stats.NullMoveCount,
                 stats.NullMoveSuccessCount,
                 100.0 * stats.NullMoveSuccessCount / stats.NullMoveCount);
-            // Highlights the newest row.
+            // Highlights the newest row; the one before it goes back to the grid's colour.
+            if (dataGridView.Rows.Count > 1)
+                dataGridView.Rows[dataGridView.Rows.Count-2].DefaultCellStyle.BackColor= System.Drawing.Color.Empty;
             dataGridView.Rows[dataGridView.Rows.Count-1].DefaultCellStyle.BackColor= System.Drawing.Color.LightBlue;
         }
 

@@ -33,6 +33,14 @@ namespace EvveNix.Tests
         }
 
         [Fact]
+        public void EpdBestMovesInSanIncludeCastling()
+        {
+            eng.Pos.LoadFen("r3k2r/8/8/8/8/8/8/R3K2R b KQkq - bm O-O-O O-O+");
+            Assert.Equal(new[] { IntExtention.CreateMove(Piece.KING, 60, 58, Piece.NONE, Piece.NONE),
+                                 IntExtention.CreateMove(Piece.KING, 60, 62, Piece.NONE, Piece.NONE) }, eng.Pos.Fen.BestMoves);
+        }
+
+        [Fact]
         public void IncrementalKeysMatchTheKeysFromScratch()
         {
             // Castling both ways, en passant and promotions with and without capture are all legal here.

@@ -64,6 +64,42 @@ namespace EvveNix.Tests
         }
 
         [Fact]
+        public void PerftCountsOnceThoughStartIsClickedAgainAndStopsWhenClosed()
+        {
+            var perft = new PerftForm { MdiParent = main };
+            perft.Show();
+            perft.Controls.Find("txtFen", true)[0].Text = Const.InitialFen;
+            perft.Controls.Find("txtDepth", true)[0].Text = "3";
+            var start = (Button)perft.Controls.Find("button1", true)[0];
+            var grid = (DataGridView)perft.Controls.Find("dataGridView", true)[0];
+            int messages = 0;
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    messages++;
+                    box.Close();
+                }
+            };
+            closer.Start();
+            // A second click that waited while depth 1 ran
+            DataGridViewRowsAddedEventHandler clickAgain = null;
+            clickAgain = (s, e) => { grid.RowsAdded -= clickAgain; start.PerformClick(); };
+            grid.RowsAdded += clickAgain;
+            start.PerformClick();
+            Assert.Equal(new long[] { 20, 400, 8902 }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells[1].Value)));
+            Assert.Equal(1, messages);
+
+            grid.RowsAdded += (s, e) => perft.Close();
+            start.PerformClick();
+            closer.Stop();
+            Assert.True(perft.IsDisposed);
+            Assert.Equal(1, messages);
+            main.Close();
+        }
+
+        [Fact]
         public void SearchForAnEpdFindsTheMateAndSaysItIsTheBestMove()
         {
             start("r1bqkbnr/pppp1ppp/2n5/4p3/2B1P3/5Q2/PPPP1PPP/RNB1K1NR w KQkq - bm Qxf7#", "1");
