@@ -12,14 +12,10 @@ namespace EvveNix
 
         private void ShowButton_Click(object sender, EventArgs e)
         {
-            // Case-insensitive prefix check; Substring(2) below relies on it.
-            if (txtULong.Text.ToUpper().IndexOf("0X") != 0)
-            {
-                MessageBox.Show("Sayı hatalı. Örnek giriş:0x0080402010080500");
-                return;
-            }
+            // Case-insensitive prefix check; Substring(2) relies on it, as || stops there without it.
             ulong UL;
-            if (!ulong.TryParse(txtULong.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UL))
+            if (txtULong.Text.ToUpper().IndexOf("0X") != 0
+                || !ulong.TryParse(txtULong.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UL))
             {
                 MessageBox.Show("Sayı hatalı. Örnek giriş:0x0080402010080500");
                 return;
