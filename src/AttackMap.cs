@@ -12,14 +12,14 @@ namespace EvveNix
             // into the top bits, and the shift keeps IndexLength bits, so the index is below
             // 2^IndexLength.
             int tableIndex = (int)(((Mask.MagicRookIndex[from] & occupied) * Mask.MagicRookMultiplier[from]) >>
-                                   (int)(64 - Mask.MagicRookIndexLength[from]));
+                                   (64 - Mask.MagicRookIndexLength[from]));
             return Mask.MagicRookMoves[from][tableIndex];
         }
 
         public static ulong BishopAttacksFrom(int from, ulong occupied)
         {
             int tableIndex = (int)(((Mask.MagicBishopIndex[from] & occupied) * Mask.MagicBishopMultiplier[from]) >>
-                                   (int)(64 - Mask.MagicBishopIndexLength[from]));
+                                   (64 - Mask.MagicBishopIndexLength[from]));
             return Mask.MagicBishopMoves[from][tableIndex];
         }
 
@@ -28,9 +28,9 @@ namespace EvveNix
             // A queen attacks as a rook and a bishop from the same square, so both tables are read
             // and their results joined.
             int rookTableIndex = (int)(((Mask.MagicRookIndex[from] & occupied) * Mask.MagicRookMultiplier[from]) >>
-                             (int)(64 - Mask.MagicRookIndexLength[from]));
+                             (64 - Mask.MagicRookIndexLength[from]));
             int bishopTableIndex = (int)(((Mask.MagicBishopIndex[from] & occupied) * Mask.MagicBishopMultiplier[from]) >>
-                                   (int)(64 - Mask.MagicBishopIndexLength[from]));
+                                   (64 - Mask.MagicBishopIndexLength[from]));
             return Mask.MagicRookMoves[from][rookTableIndex] | Mask.MagicBishopMoves[from][bishopTableIndex];
         }
 
