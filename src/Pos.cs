@@ -81,7 +81,7 @@ namespace EvveNix {
 
 		// ranks
 		private const int R3 = 2;
-		private const int R7 = 7;
+		private const int R8 = 7;
 
 		/// <summary>Constructor</summary>
 		public Pos(Engine eng) {
@@ -93,14 +93,14 @@ namespace EvveNix {
 			for(int c = 0; c < Castle.Length; c++) {
 				Castle[c] = new int[2];
 				// Castling starts as not given; LoadFen below sets the real rights.
-				Castle[c][0] = 1;
-				Castle[c][1] = 1;
+				Castle[c][SHORT] = NOT_GIVEN;
+				Castle[c][LONG] = NOT_GIVEN;
 			}
 			Cells = new PosCell[64];
 			for(int i = 0; i < 64; i++) {
 				Cells[i] = new PosCell();
 			}
-			LoadFen("rnbqkbnr/pppppppp/8/8/8/8/PPPPPPPP/RNBQKBNR w KQkq");
+			LoadFen(Const.InitialFen);
 		}
 		/// <summary>Calculate position ID (Zobrist HashKey) from Pos() members</summary>
 		public ulong CalcPosId() {
@@ -111,10 +111,10 @@ namespace EvveNix {
 				}
 			}
 			// Only ep squares on ranks 3 and 6 (16..23 and 40..47) contribute; -1 adds no key.
-			if (EpSquare >= 16 && EpSquare <= 23) {
-				posId ^= HashKey.EpA3H3[EpSquare - 16];
-			} else if (EpSquare >= 40 && EpSquare <= 47) {
-				posId ^= HashKey.EpA6H6[EpSquare - 40];
+			if (EpSquare >= A3 && EpSquare <= H3) {
+				posId ^= HashKey.EpA3H3[EpSquare - A3];
+			} else if (EpSquare >= A6 && EpSquare <= H6) {
+				posId ^= HashKey.EpA6H6[EpSquare - A6];
 			}
 			posId ^= HashKey.WhiteShortCastle[Castle[Color.WHITE][SHORT]];
 			posId ^= HashKey.WhiteLongCastle[Castle[Color.WHITE][LONG]];
@@ -147,10 +147,10 @@ namespace EvveNix {
 					pawnId ^= HashKey.PieceSquare[Cells[sq].Color][Cells[sq].Piece][sq];
 				}
 			}
-			if (EpSquare >= 16 && EpSquare <= 23) {
-				pawnId ^= HashKey.EpA3H3[EpSquare - 16];
-			} else if (EpSquare >= 40 && EpSquare <= 47) {
-				pawnId ^= HashKey.EpA6H6[EpSquare - 40];
+			if (EpSquare >= A3 && EpSquare <= H3) {
+				pawnId ^= HashKey.EpA3H3[EpSquare - A3];
+			} else if (EpSquare >= A6 && EpSquare <= H6) {
+				pawnId ^= HashKey.EpA6H6[EpSquare - A6];
 			}
 			return pawnId;
 		}
@@ -312,24 +312,24 @@ namespace EvveNix {
 			// Castling letters are case sensitive: upper case is white, lower case black; a
 			// missing letter means no right.
 			if (str.IndexOf("K") > -1) {
-				Castle[Color.WHITE][SHORT] = 0;
+				Castle[Color.WHITE][SHORT] = GIVEN;
 			} else {
-				Castle[Color.WHITE][SHORT] = 1;
+				Castle[Color.WHITE][SHORT] = NOT_GIVEN;
 			}
 			if (str.IndexOf("Q") > -1) {
-				Castle[Color.WHITE][LONG] = 0;
+				Castle[Color.WHITE][LONG] = GIVEN;
 			} else {
-				Castle[Color.WHITE][LONG] = 1;
+				Castle[Color.WHITE][LONG] = NOT_GIVEN;
 			}
 			if (str.IndexOf("k") > -1) {
-				Castle[Color.BLACK][SHORT] = 0;
+				Castle[Color.BLACK][SHORT] = GIVEN;
 			} else {
-				Castle[Color.BLACK][SHORT] = 1;
+				Castle[Color.BLACK][SHORT] = NOT_GIVEN;
 			}
 			if (str.IndexOf("q") > -1) {
-				Castle[Color.BLACK][LONG] = 0;
+				Castle[Color.BLACK][LONG] = GIVEN;
 			} else {
-				Castle[Color.BLACK][LONG] = 1;
+				Castle[Color.BLACK][LONG] = NOT_GIVEN;
 			}
 		}
 		/// <summary>Extract a int move from a string in SAN (Standard Algebraic Notation)</summary>
@@ -546,22 +546,22 @@ namespace EvveNix {
 					// hash index changes and the two states get distinct keys. HashKey castle
 					// tables must therefore hold at least three entries.
 					Castle[Color.WHITE][SHORT] = 2;
-					Castle[Color.WHITE][LONG] = 1;
+					Castle[Color.WHITE][LONG] = NOT_GIVEN;
 				} else if (fromSquare == WhiteKingStart && toSquare == WhiteKingLong) {
 					removePiece(Color.WHITE, Piece.ROOK, WhiteRookLongStart, true);
 					putPiece(Color.WHITE, Piece.ROOK, WhiteRookLong, true);
 					Castle[Color.WHITE][LONG] = 2;
-					Castle[Color.WHITE][SHORT] = 1;
+					Castle[Color.WHITE][SHORT] = NOT_GIVEN;
 				} else if (fromSquare == BlackKingStart && toSquare == BlackKingShort) {
 					removePiece(Color.BLACK, Piece.ROOK, BlackRookShortStart, true);
 					putPiece(Color.BLACK, Piece.ROOK, BlackRookShort, true);
 					Castle[Color.BLACK][SHORT] = 2;
-					Castle[Color.BLACK][LONG] = 1;
+					Castle[Color.BLACK][LONG] = NOT_GIVEN;
 				} else if (fromSquare == BlackKingStart && toSquare == BlackKingLong) {
 					removePiece(Color.BLACK, Piece.ROOK, BlackRookLongStart, true);
 					putPiece(Color.BLACK, Piece.ROOK, BlackRookLong, true);
 					Castle[Color.BLACK][LONG] = 2;
-					Castle[Color.BLACK][SHORT] = 1;
+					Castle[Color.BLACK][SHORT] = NOT_GIVEN;
 				}
 			}
 			// 5a) Move from/to H1
@@ -599,18 +599,18 @@ namespace EvveNix {
 			}
 			// 10) change PosId for ep square for Zobrist ID ...
 			if (unMakeBuff.EpSquare >= A3 && unMakeBuff.EpSquare <= H3) {
-				PosId ^= HashKey.EpA3H3[unMakeBuff.EpSquare - 16];
-				PawnId ^= HashKey.EpA3H3[unMakeBuff.EpSquare - 16];
+				PosId ^= HashKey.EpA3H3[unMakeBuff.EpSquare - A3];
+				PawnId ^= HashKey.EpA3H3[unMakeBuff.EpSquare - A3];
 			} else if (unMakeBuff.EpSquare >= A6 && unMakeBuff.EpSquare <= H6) {
-				PosId ^= HashKey.EpA6H6[unMakeBuff.EpSquare - 40];
-				PawnId ^= HashKey.EpA6H6[unMakeBuff.EpSquare - 40];
+				PosId ^= HashKey.EpA6H6[unMakeBuff.EpSquare - A6];
+				PawnId ^= HashKey.EpA6H6[unMakeBuff.EpSquare - A6];
 			}
 			if (EpSquare >= A3 && EpSquare <= H3) {
-				PosId ^= HashKey.EpA3H3[EpSquare - 16];
-				PawnId ^= HashKey.EpA3H3[EpSquare - 16];
+				PosId ^= HashKey.EpA3H3[EpSquare - A3];
+				PawnId ^= HashKey.EpA3H3[EpSquare - A3];
 			} else if (EpSquare >= A6 && EpSquare <= H6) {
-				PosId ^= HashKey.EpA6H6[EpSquare - 40];
-				PawnId ^= HashKey.EpA6H6[EpSquare - 40];
+				PosId ^= HashKey.EpA6H6[EpSquare - A6];
+				PawnId ^= HashKey.EpA6H6[EpSquare - A6];
 			}
 			// 11) Side to move
 			PosId ^= HashKey.WhitesTurn;
@@ -713,14 +713,14 @@ namespace EvveNix {
 			// set zobrist
 			PosId ^= HashKey.WhitesTurn;
 			// A null move drops any ep square, since the capture right lapses once a turn passes.
-			if(EpSquare >= 16 && EpSquare <= 23) {
-				PosId  ^= HashKey.EpA3H3[EpSquare - 16];
-				PawnId ^= HashKey.EpA3H3[EpSquare - 16];
+			if(EpSquare >= A3 && EpSquare <= H3) {
+				PosId  ^= HashKey.EpA3H3[EpSquare - A3];
+				PawnId ^= HashKey.EpA3H3[EpSquare - A3];
 				EpSquare = -1;
 			}
-			else if (EpSquare >= 40 && EpSquare <= 47) {
-				PosId ^= HashKey.EpA6H6[EpSquare - 40];
-				PawnId ^= HashKey.EpA6H6[EpSquare - 40];
+			else if (EpSquare >= A6 && EpSquare <= H6) {
+				PosId ^= HashKey.EpA6H6[EpSquare - A6];
+				PawnId ^= HashKey.EpA6H6[EpSquare - A6];
 				EpSquare = -1;
 			}
 		}
@@ -802,7 +802,7 @@ namespace EvveNix {
 					int to = targetSquares.PopBit();
 					// Captures onto the last rank are skipped here because pawnPromotionMoves
 					// emits them with each promotion piece.
-					if (Rank.ToRank_Rel(color, Rank.ToRank(to)) != R7) {
+					if (Rank.ToRank_Rel(color, Rank.ToRank(to)) != R8) {
 						moveList.Append(Piece.PAWN, from, to, Cells[to].Piece, Piece.NONE);
 					}
 				}
@@ -827,7 +827,7 @@ namespace EvveNix {
 				targetSquares = Mask.PawnAttacksFrom[color][from] & Side[oppColor];
 				while (targetSquares != 0UL) {
 					int to = targetSquares.PopBit();
-					if (Rank.ToRank_Rel(color, Rank.ToRank(to)) == R7) {
+					if (Rank.ToRank_Rel(color, Rank.ToRank(to)) == R8) {
 						moveList.Append(Piece.PAWN, from, to, Cells[to].Piece, Piece.ROOK);
 						moveList.Append(Piece.PAWN, from, to, Cells[to].Piece, Piece.KNIGHT);
 						moveList.Append(Piece.PAWN, from, to, Cells[to].Piece, Piece.BISHOP);
@@ -844,7 +844,7 @@ namespace EvveNix {
 			targetSquares = (Pieces[Piece.PAWN] & Side[color]).Shift_Rel(color, 8) & emptySquares;
 			while (targetSquares != 0UL) {
 				int to = targetSquares.PopBit();
-				if (Rank.ToRank_Rel(color, Rank.ToRank(to)) == R7) {
+				if (Rank.ToRank_Rel(color, Rank.ToRank(to)) == R8) {
 					moveList.Append(Piece.PAWN, to + dir, to, Piece.NONE, Piece.ROOK);
 					moveList.Append(Piece.PAWN, to + dir, to, Piece.NONE, Piece.KNIGHT);
 					moveList.Append(Piece.PAWN, to + dir, to, Piece.NONE, Piece.BISHOP);
@@ -948,7 +948,7 @@ namespace EvveNix {
 
 			while (targetSquares != 0UL) {
 				int to = targetSquares.PopBit();
-				if (Rank.ToRank_Rel(color, Rank.ToRank(to)) != R7) {
+				if (Rank.ToRank_Rel(color, Rank.ToRank(to)) != R8) {
 					moveList.Append(Piece.PAWN, to + dir, to, Piece.NONE, Piece.NONE);                                   // append piece move without promotion reserved for that
 				}
 			}
