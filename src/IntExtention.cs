@@ -43,7 +43,7 @@ namespace EvveNix
         {
             var r = Square.Name(move.From()) + Square.Name(move.To());
             // Only a real promotion appends its initial, lowercased, as in "e7e8q".
-            if (move.Promoted() != 6)
+            if (move.Promoted() != EvveNix.Piece.None)
                 r += EvveNix.Piece.Initial[move.Promoted()].ToString().ToLower();
             return r;
         }
@@ -51,7 +51,7 @@ namespace EvveNix
         public static bool IsGoodCapture(this ref int move,int color,Engine eng)
         {
             // A non-negative exchange counts as good, so even trades qualify.
-            return move.Captured() != 6 && SEE.Eval(color, eng.Pos, move) >= 0;
+            return move.Captured() != EvveNix.Piece.None && SEE.Eval(color, eng.Pos, move) >= 0;
         }
 
         public static bool IsCritical(this ref int move,int color,MoveListOrderer orderer, Engine eng)
@@ -66,12 +66,12 @@ namespace EvveNix
 
         public static bool IsCapture(this ref int move)
         {
-            return move.Captured() != 6;
+            return move.Captured() != EvveNix.Piece.None;
         }
 
         public static bool IsPromotion(this ref int move)
         {
-            return move.Promoted() != 6;
+            return move.Promoted() != EvveNix.Piece.None;
         }
 
         public static bool IsTactical(this ref int move)
@@ -81,15 +81,15 @@ namespace EvveNix
 
         public static bool IsCastle(this ref int move)
         {
-            // Castling is recognized as piece 4 moving two squares sideways.
-            return move.Piece() == 4 && Math.Abs(move.From() - move.To()) == 2;
+            // Castling is recognized as the king moving two squares sideways.
+            return move.Piece() == EvveNix.Piece.King && Math.Abs(move.From() - move.To()) == 2;
         }
 
         public static bool IsPawnPush(this ref int move)
         {
             bool res = false;
 
-            if (move.Piece() == 5)
+            if (move.Piece() == EvveNix.Piece.Pawn)
             {
                 var to = move.To();
                 var from = move.From();
@@ -135,8 +135,8 @@ namespace EvveNix
             int captured;
             // The en passant target square is empty, so the pawn capture has to be recorded
             // explicitly.
-            if (piece == 5 && to == eng.Pos.EpSquare)
-                captured = 5;
+            if (piece == EvveNix.Piece.Pawn && to == eng.Pos.EpSquare)
+                captured = EvveNix.Piece.Pawn;
             else
                 captured = eng.Pos.Cells[to].Piece;
 
@@ -144,7 +144,7 @@ namespace EvveNix
             if (p_moveStr.Length == 5)
                 promoted = "rnbqkp".IndexOf(p_moveStr.Substring(4));
             else
-                promoted = 6;
+                promoted = EvveNix.Piece.None;
 
             return CreateMove(piece, from, to, captured, promoted);
         }

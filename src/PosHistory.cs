@@ -112,7 +112,7 @@ namespace EvveNix
           return count;
 
         // Stop on capture or pawn move
-        if (searchPos[i].move.Piece() == 5 || searchPos[i].move.Captured() != Const.Empty) 
+        if (searchPos[i].move.Piece() == Piece.Pawn || searchPos[i].move.Captured() != Const.Empty) 
           return count;
 
         if (this.searchPos[i].hashKey == p_hash_key)
@@ -124,7 +124,7 @@ namespace EvveNix
       for (var i = gamePosCount - 1; i >= 0; i--)
       { 
         // Stop on capture or pawn move
-        if (GamePos[i].move.Piece() == 5 || GamePos[i].move.Captured() != Const.Empty)
+        if (GamePos[i].move.Piece() == Piece.Pawn || GamePos[i].move.Captured() != Const.Empty)
           break;
 
         if (GamePos[i].hashKey == p_hash_key)

@@ -491,7 +491,7 @@ namespace EvveNix
               // Reduce king moves more when in check
               if (isCheck)
               {
-                if (move.Piece()==4)
+                if (move.Piece()==Piece.King)
                   lmr++;
                
               }
