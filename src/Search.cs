@@ -399,7 +399,7 @@ namespace EvveNix
       bestScore = -Const.Inf;
 
       // Shallow-pruning depth is 2 for iterations below 12, otherwise 3.
-      var hdeltaAlpha = Math.Clamp(Iteration / 4, 2, 3);
+      var shallowPruningDepth = Math.Clamp(Iteration / 4, 2, 3);
 
       // ==== Step 4. Moving Phase (In Check and No Check) =================
       var moveGenStage = MoveGenStage.HashMove;
@@ -420,8 +420,8 @@ namespace EvveNix
             // Determine basic history sore
             this.Engine.History.ReadScore(color, move, counterMove, followMove, out sortScore, out cmScore, out fmScore);
 
-            if (staticEval + 90*depth <= alpha && depth <= hdeltaAlpha && sortScore + cmScore + fmScore < Reduction.FutilityPruningHistoryLimit[improvement] || // < fail high or null score
-                depth <= hdeltaAlpha && quiteMoves.Length >= Reduction.LateMovePruningTable[improvement][depth] ||               // prune quite moves at shallow ply and move count after certain amount of created moves
+            if (staticEval + 90*depth <= alpha && depth <= shallowPruningDepth && sortScore + cmScore + fmScore < Reduction.FutilityPruningHistoryLimit[improvement] || // < fail high or null score
+                depth <= shallowPruningDepth && quiteMoves.Length >= Reduction.LateMovePruningTable[improvement][depth] ||               // prune quite moves at shallow ply and move count after certain amount of created moves
                 depth <= Reduction.CounterMoveDepth[improvement] && cmScore<Reduction.CounterMoveHistory[improvement] ||  // counter move history
                 depth <= Reduction.FollowMoveDepth[improvement] && fmScore<Reduction.FollowMoveHistory[improvement])              // follow move history
               continue; // These prnuned and save time, show do nothing below with the move!
