@@ -27,11 +27,11 @@ namespace EvveNix
         //occupiedを含む利きだけを返す
         private static ulong addSlidingAttacker(Pos pos, int sq, ulong occupied)
         {
-            // Types 2 and 3 are paired with diagonal attacks, and types 0 and 3 with straight
+            // Bishops and queens are paired with diagonal attacks, rooks and queens with straight
             // ones. Masking by occupied keeps removed pieces out. Attacks recomputed with the
             // smaller occupancy pick up pieces that stood behind them.
-            ulong attackerB = (pos.Pieces[2] | pos.Pieces[3]) & occupied & AttackMap.BishopAttacksFrom(sq, occupied);
-            ulong attackerR = (pos.Pieces[0] | pos.Pieces[3]) & occupied & AttackMap.RookAttacksFrom(sq, occupied);
+            ulong attackerB = (pos.Pieces[(int)NoColorPiece.Bis] | pos.Pieces[(int)NoColorPiece.Kin]) & occupied & AttackMap.BishopAttacksFrom(sq, occupied);
+            ulong attackerR = (pos.Pieces[(int)NoColorPiece.Rok] | pos.Pieces[(int)NoColorPiece.Kin]) & occupied & AttackMap.RookAttacksFrom(sq, occupied);
             return attackerB | attackerR;
         }
 
@@ -42,42 +42,42 @@ namespace EvveNix
             int val = 0;
             // Gain before any recapture: the captured value plus the promotion gain over the plain
             // piece.
-            if (IntExtention.Captured(ref mv) != (int)NoColorPiece.NoPc)
+            if (mv.Captured() != (int)NoColorPiece.NoPc)
             {
-                val += Piece.PieceValue[IntExtention.Captured(ref mv)][(int)PieceScoreType.Normal];//if capture
+                val += Piece.PieceValue[mv.Captured()][(int)PieceScoreType.Normal];//if capture
             }
             //成り駒ならその成りによる価値の変化分を足す。
-            if (IntExtention.Promoted(ref mv) != (int)NoColorPiece.NoPc)
+            if (mv.Promoted() != (int)NoColorPiece.NoPc)
             {
-                val += Piece.PieceValue[IntExtention.Promoted(ref mv)][(int)PieceScoreType.Normal] - Piece.PieceValue[(int)NoColorPiece.Man][(int)PieceScoreType.Normal];
+                val += Piece.PieceValue[mv.Promoted()][(int)PieceScoreType.Normal] - Piece.PieceValue[(int)NoColorPiece.Man][(int)PieceScoreType.Normal];
             }
 
             //マジックビットボードでは最後にremoveしたビットが取れないので取った後の駒の位置(引く)を事前に取っておく
             //アンパサンとかでこれがcolorになっていると味方の利きに攻撃してしまうため。
-            ulong occupied = pos.Side[(int)PieceColor.BothColor] ^ UlongExtention.Map(IntExtention.From(ref mv)) | UlongExtention.Map(IntExtention.To(ref mv));
+            ulong occupied = pos.Side[(int)PieceColor.BothColor] ^ UlongExtention.Map(mv.From()) | UlongExtention.Map(mv.To());
 
             //アンパサンが起こる場合 まずはアンパサンされた駒を除く
-            if (IntExtention.Piece(ref mv)==(int)NoColorPiece.Man)
+            if (mv.Piece()==(int)NoColorPiece.Man)
             {
-                if (IntExtention.To(ref mv) == pos.EpSquare)
+                if (mv.To() == pos.EpSquare)
                 {
                     // En passant: the captured pawn stands 8 squares behind the target, so it is
                     // removed from occupancy too.
-                    int sq = color == (int)PieceColor.White ? IntExtention.To(ref mv) - 8 : IntExtention.To(ref mv) + 8;
+                    int sq = color == (int)PieceColor.White ? mv.To() - 8 : mv.To() + 8;
                     occupied ^= UlongExtention.Map(sq);
                 }
             }
 
             // occupied lacks the mover's from-square, so sliders behind the mover are found.
-            ulong attacker = AttackMap.AttactsToSq(IntExtention.To(ref mv), pos, occupied);
+            ulong attacker = AttackMap.AttactsToSq(mv.To(), pos, occupied);
 
             // The opponent replies against the piece now on the target, which is the promoted type
             // when promoting. Example: a 100 piece takes a 300 piece defended once, with no
             // further attackers, giving 300 - 100 = 200.
-            return val - opponentEval(color ^ 1, pos, IntExtention.To(ref mv),
+            return val - opponentEval(color ^ 1, pos, mv.To(),
                 occupied,
                 attacker,
-            IntExtention.Promoted(ref mv) != (int)NoColorPiece.NoPc ? IntExtention.Promoted(ref mv) : IntExtention.Piece(ref mv));
+            mv.Promoted() != (int)NoColorPiece.NoPc ? mv.Promoted() : mv.Piece());
         }
 
         //取られ返し考慮値
