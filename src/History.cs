@@ -98,40 +98,34 @@ namespace EvveNix
                 prevPiece2=followMove.Piece();
                 prevTo2=followMove.To();
             }
-            ref var historyEntry = ref Score[color][from][to];
-            updateEntry(ref historyEntry,bonus);
+            updateEntry(ref Score[color][from][to],bonus);
             if (counterMove != 0)
             {
-                ref var counterEntry = ref CounterScore[prevPiece][prevTo][piece][to];
-                updateEntry(ref counterEntry,bonus);
+                updateEntry(ref CounterScore[prevPiece][prevTo][piece][to],bonus);
             }
             if (followMove != 0)
             {
-                ref var followEntry = ref FollowScore[prevPiece2][prevTo2][piece][to];
-                updateEntry(ref followEntry,bonus);
+                updateEntry(ref FollowScore[prevPiece2][prevTo2][piece][to],bonus);
             }
             var malus = -bonus;
             for (var i = 0; i < quiteMoves.Length-1; i++)
             {
                 var move = quiteMoves.Moves[i];
-                var typedMove = move.Piece();
+                var historyPiece = move.Piece();
                 var historyFrom = move.From();
                 var historyTo= move.To();
                  // The best move must not receive the malus right after its bonus.
                  if (move == bestmove)
                     { continue; }
-                ref  var historyMove =ref Score[color][historyFrom][historyTo];
-                updateEntry(ref historyMove,malus);
+                updateEntry(ref Score[color][historyFrom][historyTo],malus);
                 if (counterMove != 0)
                 {
-                    ref var counterMove2 = ref CounterScore[prevPiece][prevTo][typedMove][historyTo];
-                    updateEntry(ref counterMove2,malus);
+                    updateEntry(ref CounterScore[prevPiece][prevTo][historyPiece][historyTo],malus);
                 }
 
                 if (followMove != 0)
                 {
-                    ref var followMove2 = ref FollowScore[prevPiece2][prevTo2][typedMove][historyTo];
-                    updateEntry(ref followMove2,malus);
+                    updateEntry(ref FollowScore[prevPiece2][prevTo2][historyPiece][historyTo],malus);
                 }
             }
         }
