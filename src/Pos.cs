@@ -335,40 +335,40 @@ namespace EvveNix {
 		/// <summary>Extract a int move from a string in SAN (Standard Algebraic Notation)</summary>
 		private int StrToMove(int color, string bestMoveStr) {
 			// step 1: separate string into pieces
-			string fenStr = bestMoveStr;
-			fenStr = fenStr.Replace("x", "");
-			fenStr = fenStr.Replace("X", "");
-			fenStr = fenStr.Replace("+", "");
-			fenStr = fenStr.Replace("=", "");
-			fenStr = fenStr.Replace("#", "");
+			string moveStr = bestMoveStr;
+			moveStr = moveStr.Replace("x", "");
+			moveStr = moveStr.Replace("X", "");
+			moveStr = moveStr.Replace("+", "");
+			moveStr = moveStr.Replace("=", "");
+			moveStr = moveStr.Replace("#", "");
 			// Capture, check, '=' and mate signs are stripped first so only piece, origin hint,
 			// square and promotion remain, e.g. "exd8=Q+" becomes "ed8Q".
 			// Castling is read as the king's move to its castling square, e.g. "O-O" for white as "Kg1".
-			if (fenStr.StartsWith("O-O")) {
-				fenStr = (fenStr == "O-O-O" ? "Kc" : "Kg") + (color == Color.WHITE ? "1" : "8");
+			if (moveStr.StartsWith("O-O")) {
+				moveStr = (moveStr == "O-O-O" ? "Kc" : "Kg") + (color == Color.WHITE ? "1" : "8");
 			}
-			char curChar = fenStr[0];
+			char curChar = moveStr[0];
 			int p = "RNBQKP".IndexOf(curChar);
 			int fromPiece;
 			if (p > -1) {                   // Piece found? (p == -1 if not found)
 				fromPiece = p;
-				fenStr = fenStr.Substring(1);
+				moveStr = moveStr.Substring(1);
 			} else {
 				fromPiece = Piece.PAWN;
 			}
 			// A trailing R, N, B or Q is taken as the promotion piece before the target square is
 			// read off the last two characters.
-			curChar = fenStr[fenStr.Length - 1];
+			curChar = moveStr[moveStr.Length - 1];
 			p = "RNBQ".IndexOf(curChar);
 			int prom;
 			if (p > -1) {
 				prom = p;
-				fenStr = fenStr.Substring(0, fenStr.Length - 1);
+				moveStr = moveStr.Substring(0, moveStr.Length - 1);
 			} else {
 				prom = Piece.NONE;
 			}
-			int to = Square.ToSquare(fenStr.Substring(fenStr.Length - 2));
-			fenStr = fenStr.Substring(0, fenStr.Length - 2);
+			int to = Square.ToSquare(moveStr.Substring(moveStr.Length - 2));
+			moveStr = moveStr.Substring(0, moveStr.Length - 2);
 			int capPiece;
 			// A pawn move onto the ep square is assumed to capture a pawn, matching how
 			// pawnCaptureMoves encodes en passant.
@@ -386,13 +386,13 @@ namespace EvveNix {
 				if (mv.Piece() == fromPiece && mv.To() == to && mv.Captured() == capPiece && mv.Promoted() == prom) {
 					// Without an origin hint the first legal match wins; with one, only its first
 					// character is compared against file or rank.
-					if (fenStr == "") {
+					if (moveStr == "") {
 						from = mv.From();
 						break;
 					}
 					char s = Square.Name(mv.From())[0];
 					char r = (Rank.ToRank(mv.From()) + 1).ToString()[0];
-					if (fenStr[0] == s || fenStr[0] == r) {
+					if (moveStr[0] == s || moveStr[0] == r) {
 						from = mv.From();
 						break;
 					}
